@@ -29,17 +29,17 @@ namespace source2mod
         public void LoadChapters()
         {
             // Removed in reverse so indexes stay valid while removing; each old button is
-            // disposed.
+            // disposed with its image and font.
             for (var i = this.Controls.Count - 1; i >= 0; i--)
             {
                 var c = this.Controls[i];
                 this.Controls.Remove(c);
+                c.BackgroundImage.Dispose();
+                c.Font.Dispose();
                 c.Dispose();
             }
 
             var files = Directory.GetFiles(launcher.GetCurrentMod().installPath + "\\cfg\\", "chapter*.cfg", SearchOption.TopDirectoryOnly);
-            // Each chapter gets a 200-pixel slot: 192-pixel button plus 8 pixels spacing.
-            this.Width = files.Length * 200;
 
             var dict = new Dictionary<int, string>();
 
@@ -47,12 +47,13 @@ namespace source2mod
             {
                 var i = 0;
 
-                // File name minus "chapter" must be a number; a non-numeric name yields 0.
+                // File name minus "chapter" must be a number; a non-numeric name yields 0 and the
+                // file is skipped.
                 int.TryParse(Path.GetFileNameWithoutExtension(f).Replace("chapter", ""), out i);
 
                 if (i == 0)
                 {
-                    Debugger.Break();
+                    continue;
                 }
 
                 // Two files that parse to the same number throw here.
@@ -61,6 +62,10 @@ namespace source2mod
 
             var keys = dict.Keys.ToList<int>();
             keys.Sort();
+
+            // Each chapter number up to the highest gets a 200-pixel slot: 192-pixel button plus
+            // 8 pixels spacing.
+            this.Width = keys.LastOrDefault() * 200;
 
             var font = AlyxFont.Create(14, FontStyle.Bold);
             var currentMod = new DirectoryInfo(launcher.GetCurrentMod().installPath).Name;
@@ -100,15 +105,15 @@ namespace source2mod
 
                 button.BringToFront();
 
-                // Cloning after loading lets the stream close without tying the bitmap to the
-                // file.
+                // Copying the pixels into a new bitmap lets the stream close without tying the
+                // bitmap to the file.
                 if (File.Exists(jpg))
                 {
                     Bitmap bitmap;
                     using (FileStream stream = new FileStream(jpg, FileMode.Open))
                     {
                         Bitmap tmp = new Bitmap(stream);
-                        bitmap = (Bitmap)tmp.Clone();
+                        bitmap = new Bitmap(tmp);
                         tmp.Dispose();
                     }
                     button.BackgroundImage = bitmap;

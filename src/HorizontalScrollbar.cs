@@ -63,7 +63,7 @@ namespace source2mod
         {
             SetScrollSize(Max);
             scrollHandle.Height = Height;
-            scrollHandle.Location = new Point(scrollHandle.Location.X, 0);
+            SetScrollLocation(Value);
         }
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)

@@ -26,6 +26,8 @@ namespace source2mod
             {
                 var c = this.Controls[i];
                 this.Controls.Remove(c);
+                c.BackgroundImage.Dispose();
+                c.Font.Dispose();
                 c.Dispose();
             }
 

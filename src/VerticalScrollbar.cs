@@ -61,7 +61,7 @@ namespace source2mod
         {
             SetScrollSize(Max);
             scrollHandle.Width = Width;
-            scrollHandle.Location = new Point(0, scrollHandle.Location.Y);
+            SetScrollLocation(Value);
         }
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)

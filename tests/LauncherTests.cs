@@ -92,6 +92,7 @@ namespace source2mod.Tests
         {
             Write("cfg/chapter3.cfg", "map tower.vmap\r\n");
             Write("cfg/chapter1.cfg", "map arrival\n");
+            Write("cfg/chapterbonus.cfg", "map bonus\n");
             Write("resource/mymod_english.txt", "\"lang\" { \"Tokens\" { // titles\n \"mymod_chapter1_title\" \"Arrival \\\"One\\\"\" } }", Encoding.Unicode);
 
             var dialog = Open("New Game");
@@ -164,6 +165,19 @@ namespace source2mod.Tests
             var written = bindings.getChildren().Where(b => b.getKey() != "").ToDictionary(b => b.getKey(), b => b.getValue());
             Assert.Equal(new[] { "W", "C", "MOUSE2" }, written.Keys);
             Assert.Equal(new[] { "+forward", "+duck", "+speed" }, written.Values);
+        }
+
+        [Fact]
+        public void OptionsOkWritesANewBindingsFileWhenTheModHasNone()
+        {
+            Write("cfg/chapter1.cfg", "map arrival");
+            var dialog = (Dialogs.OptionsDialog)Open("Options");
+            Find<Controls.OptionsKeyboardPanel>(dialog, "optionsKeyboardPanel1").GetButtons()["+jump"].PerformClick();
+            dialog.KeyPress((int)Keys.Space);
+            Find<Button>(dialog, "okButton").PerformClick();
+
+            var bindings = KeyValue.readChunkfile(Path.Combine(mod, "cfg/user_keys_default.vcfg")).getChildByKey("bindings");
+            Assert.Equal("+jump", bindings.getValue("SPACE"));
         }
 
         [Theory]

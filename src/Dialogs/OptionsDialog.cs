@@ -135,6 +135,12 @@ namespace source2mod.Dialogs
 
         protected override void okButton_Click(object sender, EventArgs e)
         {
+            // Without a user key file a new one is written.
+            if (root == null)
+            {
+                root = new KeyValue("config");
+            }
+
             KeyValue bindings = root.getChildByKey("bindings");
             if (bindings == null)
             {
