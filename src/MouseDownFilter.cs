@@ -15,12 +15,9 @@ namespace source2mod
         public event MouseEventHandler FormClicked;
         [DllImport("user32.dll")]
         public static extern bool IsChild(IntPtr hWndParent, IntPtr hWnd);
-        // WM_LBUTTONDOWN = 0x201
-        // WM_MBUTTONDOWN = 0x207
-        // WM_RBUTTONDOWN = 0x204
-        private const int MK_LBUTTONDOWN = 0x201;
-        private const int MK_MBUTTONDOWN = 0x207;
-        private const int MK_RBUTTONDOWN = 0x204;
+        private const int WM_LBUTTONDOWN = 0x201;
+        private const int WM_MBUTTONDOWN = 0x207;
+        private const int WM_RBUTTONDOWN = 0x204;
         public MouseDownFilter(Form f)
         {
             this.form = f;
@@ -28,15 +25,15 @@ namespace source2mod
         public bool PreFilterMessage(ref Message m)
         {
             MouseButtons buttonPressed = MouseButtons.None;
-            if (m.Msg == MK_LBUTTONDOWN)
+            if (m.Msg == WM_LBUTTONDOWN)
             {
                 buttonPressed = MouseButtons.Left;
             }
-            else if (m.Msg == MK_MBUTTONDOWN)
+            else if (m.Msg == WM_MBUTTONDOWN)
             {
                 buttonPressed = MouseButtons.Middle;
             }
-            else if (m.Msg == MK_RBUTTONDOWN)
+            else if (m.Msg == WM_RBUTTONDOWN)
             {
                 buttonPressed = MouseButtons.Right;
             }
