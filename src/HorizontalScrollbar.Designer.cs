@@ -37,9 +37,9 @@ namespace source2mod
             this.scrollHandle.Name = "scrollHandle";
             this.scrollHandle.Size = new System.Drawing.Size(200, 17);
             this.scrollHandle.TabIndex = 1;
-            this.scrollHandle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseDown);
-            this.scrollHandle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseMove);
-            this.scrollHandle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseUp);
+            this.scrollHandle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.scrollHandle_MouseDown);
+            this.scrollHandle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.scrollHandle_MouseMove);
+            this.scrollHandle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scrollHandle_MouseUp);
             // 
             // HorizontalScrollbar
             // 

@@ -64,19 +64,19 @@ namespace source2mod
             SetScrollLocation(Value);
         }
 
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
+        private void scrollHandle_MouseDown(object sender, MouseEventArgs e)
         {
             _isScrolling = true;
             _startMousePosition = Control.MousePosition;
             _startPanelPosition = scrollHandle.Location;
         }
 
-        private void panel1_MouseUp(object sender, MouseEventArgs e)
+        private void scrollHandle_MouseUp(object sender, MouseEventArgs e)
         {
             _isScrolling = false;
         }
 
-        private void panel1_MouseMove(object sender, MouseEventArgs e)
+        private void scrollHandle_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left && _isScrolling)
             {
