@@ -17,13 +17,13 @@ namespace source2mod.Dialogs
 
         private void InitializeComponent()
         {
-            this.panel5 = new System.Windows.Forms.Panel();
+            this.modePanel = new System.Windows.Forms.Panel();
             this.flatModeRadio = new System.Windows.Forms.RadioButton();
             this.vrModeRadio = new System.Windows.Forms.RadioButton();
             this.horizontalScrollbar1 = new HorizontalScrollbar();
             this.scrollPanelContainer = new System.Windows.Forms.Panel();
             this.chaptersPanel1 = new ChaptersPanel();
-            this.panel5.SuspendLayout();
+            this.modePanel.SuspendLayout();
             this.scrollPanelContainer.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -33,14 +33,14 @@ namespace source2mod.Dialogs
             this.okButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
             this.okButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
             // 
-            // panel5
+            // modePanel
             // 
-            this.panel5.Controls.Add(this.flatModeRadio);
-            this.panel5.Controls.Add(this.vrModeRadio);
-            this.panel5.Location = new System.Drawing.Point(20, 184);
-            this.panel5.Name = "panel5";
-            this.panel5.Size = new System.Drawing.Size(142, 71);
-            this.panel5.TabIndex = 6;
+            this.modePanel.Controls.Add(this.flatModeRadio);
+            this.modePanel.Controls.Add(this.vrModeRadio);
+            this.modePanel.Location = new System.Drawing.Point(20, 184);
+            this.modePanel.Name = "modePanel";
+            this.modePanel.Size = new System.Drawing.Size(142, 71);
+            this.modePanel.TabIndex = 6;
             // 
             // flatModeRadio
             // 
@@ -102,20 +102,20 @@ namespace source2mod.Dialogs
             this.BackColor = System.Drawing.Color.FromArgb(51, 50, 48);
             this.Controls.Add(this.horizontalScrollbar1);
             this.Controls.Add(this.scrollPanelContainer);
-            this.Controls.Add(this.panel5);
+            this.Controls.Add(this.modePanel);
             this.Name = "NewGameDialog";
             this.Size = new System.Drawing.Size(530, 290);
             this.Title = "NEW GAME";
-            this.Controls.SetChildIndex(this.panel5, 0);
+            this.Controls.SetChildIndex(this.modePanel, 0);
             this.Controls.SetChildIndex(this.scrollPanelContainer, 0);
             this.Controls.SetChildIndex(this.horizontalScrollbar1, 0);
-            this.panel5.ResumeLayout(false);
-            this.panel5.PerformLayout();
+            this.modePanel.ResumeLayout(false);
+            this.modePanel.PerformLayout();
             this.scrollPanelContainer.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Panel modePanel;
         private System.Windows.Forms.RadioButton flatModeRadio;
         private System.Windows.Forms.RadioButton vrModeRadio;
         private HorizontalScrollbar horizontalScrollbar1;

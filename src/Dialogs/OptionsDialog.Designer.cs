@@ -18,9 +18,9 @@ namespace source2mod.Dialogs
         private void InitializeComponent()
         {
             this.optionsKeyboardPanel1 = new source2mod.Controls.OptionsKeyboardPanel();
-            this.panel7 = new System.Windows.Forms.Panel();
+            this.scrollPanelContainer = new System.Windows.Forms.Panel();
             this.verticalScrollbar1 = new VerticalScrollbar();
-            this.panel7.SuspendLayout();
+            this.scrollPanelContainer.SuspendLayout();
             this.SuspendLayout();
             // 
             // okButton
@@ -37,13 +37,13 @@ namespace source2mod.Dialogs
             this.optionsKeyboardPanel1.Size = new System.Drawing.Size(271, 724);
             this.optionsKeyboardPanel1.TabIndex = 7;
             // 
-            // panel7
+            // scrollPanelContainer
             // 
-            this.panel7.Controls.Add(this.optionsKeyboardPanel1);
-            this.panel7.Location = new System.Drawing.Point(7, 38);
-            this.panel7.Name = "panel7";
-            this.panel7.Size = new System.Drawing.Size(271, 419);
-            this.panel7.TabIndex = 8;
+            this.scrollPanelContainer.Controls.Add(this.optionsKeyboardPanel1);
+            this.scrollPanelContainer.Location = new System.Drawing.Point(7, 38);
+            this.scrollPanelContainer.Name = "scrollPanelContainer";
+            this.scrollPanelContainer.Size = new System.Drawing.Size(271, 419);
+            this.scrollPanelContainer.TabIndex = 8;
             // 
             // verticalScrollbar1
             // 
@@ -62,18 +62,18 @@ namespace source2mod.Dialogs
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(51, 50, 48);
             this.Controls.Add(this.verticalScrollbar1);
-            this.Controls.Add(this.panel7);
+            this.Controls.Add(this.scrollPanelContainer);
             this.Name = "OptionsDialog";
             this.Size = new System.Drawing.Size(310, 503);
             this.Title = "OPTIONS";
-            this.Controls.SetChildIndex(this.panel7, 0);
+            this.Controls.SetChildIndex(this.scrollPanelContainer, 0);
             this.Controls.SetChildIndex(this.verticalScrollbar1, 0);
-            this.panel7.ResumeLayout(false);
+            this.scrollPanelContainer.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         private source2mod.Controls.OptionsKeyboardPanel optionsKeyboardPanel1;
-        private System.Windows.Forms.Panel panel7;
+        private System.Windows.Forms.Panel scrollPanelContainer;
         private VerticalScrollbar verticalScrollbar1;
     }
 }
