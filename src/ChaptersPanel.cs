@@ -2,7 +2,6 @@ using SourceSDK;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
@@ -60,7 +59,7 @@ namespace source2mod
                 dict.Add(i, f);
             }
 
-            var keys = dict.Keys.ToList<int>();
+            var keys = dict.Keys.ToList();
             keys.Sort();
 
             // Each chapter number up to the highest gets a 200-pixel slot: 192-pixel button plus
@@ -94,7 +93,7 @@ namespace source2mod
                 }
                 this.Controls.Add(button);
 
-                var jpg = launcher.GetCurrentMod().installPath + "\\materials\\vgui\\chapters\\chapter" + i + ".png";
+                var imagePath = launcher.GetCurrentMod().installPath + "\\materials\\vgui\\chapters\\chapter" + i + ".png";
 
                 button.Width = 192;
                 button.Height = 108;
@@ -107,10 +106,10 @@ namespace source2mod
 
                 // Copying the pixels into a new bitmap lets the stream close without tying the
                 // bitmap to the file.
-                if (File.Exists(jpg))
+                if (File.Exists(imagePath))
                 {
                     Bitmap bitmap;
-                    using (FileStream stream = new FileStream(jpg, FileMode.Open))
+                    using (FileStream stream = new FileStream(imagePath, FileMode.Open))
                     {
                         Bitmap tmp = new Bitmap(stream);
                         bitmap = new Bitmap(tmp);
