@@ -82,7 +82,7 @@ namespace source2mod.Dialogs
             buttons = optionsKeyboardPanel1.GetButtons();
 
             userFilePath = launcher.GetCurrentMod().installPath + @"\cfg\user_keys_default.vcfg";
-            if (System.IO.File.Exists(userFilePath))
+            if (File.Exists(userFilePath))
             {
                 root = KeyValue.readChunkfile(userFilePath);
 
